@@ -137,6 +137,16 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void AFailedSendIsLoggedAndNotCountedAsSent()
+        {
+            SilenceDetector plugin = Detector(FreePort(), RecordingMode.SoundActivated);
+
+            Bark(plugin);
+
+            Assert.Equal(DateTime.MinValue, Field<DateTime>(plugin, "lastEmailSent"));
+        }
+
+        [Fact]
         public void EnableStopsAtTheExpiryCheckAndTriggeredAndDisableStillWork()
         {
             FreshIni();
@@ -145,6 +155,9 @@ namespace Security.Tests
             plugin.Enable(RecordingMode.SoundActivated, ChannelMode.Mono, 44100, Path.GetTempPath());
             plugin.Triggered(10);
             plugin.Disable();
+            SetField(plugin, "dog", new WatchDog(60));
+            plugin.Disable();
+            plugin.Triggered(10);
 
             Assert.Null(Field<WatchDog>(plugin, "dog"));
         }

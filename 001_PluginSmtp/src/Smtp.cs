@@ -18,6 +18,7 @@ namespace Plugin.Smtp
         {
             frmConfigure configure = new frmConfigure();
             configure.ShowDialog();
+            configure.Dispose();
         }
     }
 }

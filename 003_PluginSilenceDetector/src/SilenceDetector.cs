@@ -77,16 +77,25 @@ namespace Plugin.SilenceDetector
             if (recMode == RecordingMode.Test && (!ini.ModeTest)) return;
 
             // The send time is stored only after SendFile returns.
-            SilenceDetectorHelper.SendFile(null,
-                ini.Server, ini.Port,
-                (ini.Security == 0) ? true : false,
-                ini.Toddress,
-                ini.FromAddress,
-                ini.BccAddress,
-                "",
-                ExpandVariable.Expand(ini.Subject),
-                "",
-                ini.UserId, ini.PassWord);
+            // A failed send is logged here, as the dog calls this on a timer thread.
+            try
+            {
+                SilenceDetectorHelper.SendFile(null,
+                    ini.Server, ini.Port,
+                    (ini.Security == 0) ? true : false,
+                    ini.Toddress,
+                    ini.FromAddress,
+                    ini.BccAddress,
+                    "",
+                    ExpandVariable.Expand(ini.Subject),
+                    ExpandVariable.Expand(ini.Body),
+                    ini.UserId, ini.PassWord);
+            }
+            catch (Exception ex)
+            {
+                LogManager.Instance.LogMessage("ERROR", string.Format("[Plugin.SilenceDetector] mail not sent: {0}", ex.Message));
+                return;
+            }
 
             //set last sent email
             this.lastEmailSent = DateTime.Now;
@@ -103,6 +112,7 @@ namespace Plugin.SilenceDetector
                 // handler.
                 this.dog.DogBarking -= new EventHandler(this.Dog_DogBarking);
                 this.dog.Dispose();
+                this.dog = null;
             }
         }
 
@@ -119,6 +129,7 @@ namespace Plugin.SilenceDetector
             // The dialog is modal. Saved changes apply to the next alert without restarting,
             // except the silence duration.
             configure.ShowDialog();
+            configure.Dispose();
         }
     }
 }

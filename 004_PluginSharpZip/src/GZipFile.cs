@@ -121,6 +121,7 @@ namespace Plugin.SharpZip
         {
             frmZipOptions frm = new frmZipOptions();
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion StandardPlugin_Overrides
 
