@@ -51,7 +51,7 @@ namespace Security.Tests
                 Assert.Equal(5, Field<NumericUpDown>(form, "udSilenceDuration").Value);
                 Assert.False(Field<CheckBox>(form, "chkModeTest").Checked);
                 Field<TextBox>(form, "edtServer").Text = "discarded";
-                Click(form, "btnCaancel");
+                Click(form, "btnCancel");
             });
             Assert.Equal("127.0.0.1", new Settings().Server);
         }
@@ -67,7 +67,7 @@ namespace Security.Tests
             settings.Port = port;
             settings.Security = 1;
             settings.FromAddress = "detector@example.com";
-            settings.Toddress = "owner@example.com";
+            settings.ToAddress = "owner@example.com";
             SilenceDetector plugin = new SilenceDetector();
             SetField(plugin, "recMode", mode);
             return plugin;

@@ -37,7 +37,7 @@ namespace Security.Tests
             Settings settings = new Settings();
             Assert.Equal("127.0.0.1", settings.Server);
             Assert.Equal(2525, settings.Port);
-            Assert.Equal("owner@example.com", settings.Toddress);
+            Assert.Equal("owner@example.com", settings.ToAddress);
             Assert.Equal("pa55word", settings.PassWord);
             Assert.Equal(1, settings.Security);
             Assert.Equal(100, settings.AttachmentMaxSize);
@@ -52,7 +52,7 @@ namespace Security.Tests
                 Assert.Equal(1, Field<ComboBox>(form, "cboSecurity").SelectedIndex);
                 Assert.True(Field<RadioButton>(form, "rbBackout").Checked);
                 Field<TextBox>(form, "edtServer").Text = "discarded";
-                Click(form, "btnCaancel");
+                Click(form, "btnCancel");
             });
             Assert.Equal("127.0.0.1", new Settings().Server);
         }

@@ -52,7 +52,7 @@ namespace Plugin.SharpZip
 									// Delete failures are not caught here, so a File.Delete
 									// exception stops removal of the remaining files and skips the
 									// filename update below.
-									this.DeletFile(s, settings.CheckUseSecureDelete);
+									this.DeleteFile(s, settings.CheckUseSecureDelete);
 								
 							}
 							//set the return filename
@@ -69,7 +69,7 @@ namespace Plugin.SharpZip
 							foreach (string s in Files2Remove)
 							{
 							
-									this.DeletFile(s, settings.CheckUseSecureDelete);
+									this.DeleteFile(s, settings.CheckUseSecureDelete);
 								
 							}
 							//set the return filename
@@ -83,7 +83,7 @@ namespace Plugin.SharpZip
                 }
             }
         }
-        private void DeletFile(string filename, bool secureDelete)
+        private void DeleteFile(string filename, bool secureDelete)
         {
             if (secureDelete)
             {

@@ -11,7 +11,7 @@ namespace Plugin.SharpZip
         /// Each source file becomes one entry named by its file name alone, so two sources with the
         /// same name in different folders would give duplicate entries.
         /// </summary>
-        public static bool Zip(List<string> SrcFile, string DstFile, int BufferSize, int level, string comment, string password)
+        public static bool Zip(List<string> SrcFiles, string DstFile, int BufferSize, int level, string comment, string password)
         {
 
             //if destination exists, overwrite it if not we get a exception not able to write permission denied
@@ -25,9 +25,9 @@ namespace Plugin.SharpZip
             {
                 using (ZipOutputStream ZipStream = new ZipOutputStream(ZipFileToCreate))
                 {
-					foreach (string s in SrcFile)
+					foreach (string s in SrcFiles)
 					{
-						using (FileStream fileToBeZipedStream = new FileStream(s, FileMode.Open, FileAccess.Read))
+						using (FileStream fileToBeZippedStream = new FileStream(s, FileMode.Open, FileAccess.Read))
 						{
 							// Password, level and comment are set again for every entry; the
 							// comment applies to the whole archive.
@@ -46,7 +46,7 @@ namespace Plugin.SharpZip
 							// loop at end of file.
 							do
 							{
-								sourceBytes = fileToBeZipedStream.Read(buffer, 0, buffer.Length);
+								sourceBytes = fileToBeZippedStream.Read(buffer, 0, buffer.Length);
 								ZipStream.Write(buffer, 0, sourceBytes);
 							} while (sourceBytes > 0);
 						}

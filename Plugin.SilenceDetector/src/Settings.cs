@@ -115,7 +115,7 @@ namespace Plugin.SilenceDetector
             }
         }
 
-        public string Toddress
+        public string ToAddress
         {
             set
             {

@@ -83,7 +83,7 @@ namespace Plugin.SilenceDetector
                 SilenceDetectorHelper.SendFile(null,
                     ini.Server, ini.Port,
                     (ini.Security == 0) ? true : false,
-                    ini.Toddress,
+                    ini.ToAddress,
                     ini.FromAddress,
                     ini.BccAddress,
                     "",

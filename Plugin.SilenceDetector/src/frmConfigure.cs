@@ -41,7 +41,7 @@ namespace Plugin.SilenceDetector
             edtServer.Text = ini.Server;
             udPort.Value = ini.Port;
             edtFromAddress.Text = ini.FromAddress;
-            edtToAddress.Text = ini.Toddress;
+            edtToAddress.Text = ini.ToAddress;
             edtBcc.Text = ini.BccAddress;
             edtSubject.Text = ini.Subject;
             edtBody.Text = ini.Body;
@@ -67,7 +67,7 @@ namespace Plugin.SilenceDetector
             ini.Server = edtServer.Text;
             ini.Port = (int)udPort.Value;
             ini.FromAddress = edtFromAddress.Text;
-            ini.Toddress = edtToAddress.Text;
+            ini.ToAddress = edtToAddress.Text;
             ini.BccAddress = edtBcc.Text;
             ini.Subject = edtSubject.Text;
             ini.Body = edtBody.Text;

@@ -55,7 +55,7 @@ namespace Plugin.SilenceDetector
             edtUserId = new TextBox();
             label6 = new Label();
             button1 = new Button();
-            btnCaancel = new Button();
+            btnCancel = new Button();
             tabControl1 = new TabControl();
             tabPage5 = new TabPage();
             label13 = new Label();
@@ -313,17 +313,17 @@ namespace Plugin.SilenceDetector
             button1.UseVisualStyleBackColor = true;
             button1.Click += button1_Click;
             // 
-            // btnCaancel
+            // btnCancel
             // 
-            btnCaancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnCaancel.DialogResult = DialogResult.Cancel;
-            btnCaancel.Location = new Point(344, 301);
-            btnCaancel.Name = "btnCaancel";
-            btnCaancel.Size = new Size(75, 23);
-            btnCaancel.TabIndex = 3;
-            btnCaancel.Text = "Cancel";
-            btnCaancel.UseVisualStyleBackColor = true;
-            btnCaancel.Click += button2_Click;
+            btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnCancel.DialogResult = DialogResult.Cancel;
+            btnCancel.Location = new Point(344, 301);
+            btnCancel.Name = "btnCancel";
+            btnCancel.Size = new Size(75, 23);
+            btnCancel.TabIndex = 3;
+            btnCancel.Text = "Cancel";
+            btnCancel.UseVisualStyleBackColor = true;
+            btnCancel.Click += button2_Click;
             // 
             // tabControl1
             // 
@@ -484,10 +484,10 @@ namespace Plugin.SilenceDetector
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            CancelButton = btnCaancel;
+            CancelButton = btnCancel;
             ClientSize = new Size(431, 333);
             Controls.Add(tabControl1);
-            Controls.Add(btnCaancel);
+            Controls.Add(btnCancel);
             Controls.Add(button1);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -536,7 +536,7 @@ namespace Plugin.SilenceDetector
         private TextBox edtUserId;
         private Label label6;
         private Button button1;
-        private Button btnCaancel;
+        private Button btnCancel;
         private TextBox edtPassword;
         private TextBox edtBody;
         private Label label10;

@@ -44,7 +44,7 @@ namespace Plugin.Smtp
             }
         }
 
-        public string Toddress
+        public string ToAddress
         {
             set
             {

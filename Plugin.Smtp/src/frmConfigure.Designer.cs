@@ -7,7 +7,7 @@ namespace Plugin.Smtp
 
     public partial class frmConfigure : Form
     {
-        private Button btnCaancel;
+        private Button btnCancel;
         private Button button1;
         private IContainer components = null;
         private TextBox edtBody;
@@ -86,7 +86,7 @@ namespace Plugin.Smtp
             this.edtUserId = new TextBox();
             this.label6 = new Label();
             this.button1 = new Button();
-            this.btnCaancel = new Button();
+            this.btnCancel = new Button();
             this.tabControl1 = new TabControl();
             this.tabPage1 = new TabPage();
             this.tabPage2 = new TabPage();
@@ -341,16 +341,16 @@ namespace Plugin.Smtp
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.button1_Click);
             
-            // btnCaancel
-            this.btnCaancel.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.btnCaancel.DialogResult = DialogResult.Cancel;
-            this.btnCaancel.Location = new Point(344, 301);
-            this.btnCaancel.Name = "btnCaancel";
-            this.btnCaancel.Size = new Size(75, 23);
-            this.btnCaancel.TabIndex = 3;
-            this.btnCaancel.Text = "Cancel";
-            this.btnCaancel.UseVisualStyleBackColor = true;
-            this.btnCaancel.Click += new EventHandler(this.button2_Click);
+            // btnCancel
+            this.btnCancel.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new Point(344, 301);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(75, 23);
+            this.btnCancel.TabIndex = 3;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.button2_Click);
             
             // tabControl1
             this.tabControl1.Controls.Add(this.tabPage1);
@@ -581,10 +581,10 @@ namespace Plugin.Smtp
             // frmConfigure
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = this.btnCaancel;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new Size(431, 333);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.btnCaancel);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.button1);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -59,7 +59,7 @@ namespace Plugin.Smtp
             // must be 0 to 65535, block time 1 to 1000, attachment size 0 to 5000.
             udPort.Value = settings.Port;
             edtFromAddress.Text = settings.FromAddress;
-            edtToAddress.Text = settings.Toddress;
+            edtToAddress.Text = settings.ToAddress;
             edtBcc.Text = settings.BccAddress;
             edtSubject.Text = settings.Subject;
             edtBody.Text = settings.Body;
@@ -100,7 +100,7 @@ namespace Plugin.Smtp
             settings.Server = edtServer.Text;
             settings.Port = (int)udPort.Value;
             settings.FromAddress = edtFromAddress.Text;
-            settings.Toddress = edtToAddress.Text;
+            settings.ToAddress = edtToAddress.Text;
             settings.BccAddress = edtBcc.Text;
             settings.Subject = edtSubject.Text;
             settings.Body = edtBody.Text;
