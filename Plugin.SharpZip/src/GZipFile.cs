@@ -1,11 +1,9 @@
-using System;
 using System.Reflection;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
 using Maintenance;
-using Maintenance.DataSecurity;
 
 using SnooperPlugin.Interface;
 

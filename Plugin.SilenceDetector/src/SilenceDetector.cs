@@ -18,10 +18,6 @@ namespace Plugin.SilenceDetector
         DateTime lastEmailSent = DateTime.MinValue;
         private WatchDog dog = null;
 
-        public SilenceDetector()
-        {
-        }
-
         public override bool UnInstallable
         {
             get
@@ -30,12 +26,12 @@ namespace Plugin.SilenceDetector
             }
         }
 
-        public override SnooperPlugin.Interface.ProgInfo Info()
+        public override ProgInfo Info()
         {
             ProgInfo info = new ProgInfo();
             info.Description = "Sends an email when silence is detected";
             info.Name = "Silence detector";
-            info.Version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            info.Version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             return info;
         }
 
@@ -61,7 +57,7 @@ namespace Plugin.SilenceDetector
             {
                 // With BlockTime 5 and a mail sent at 10:00, alerts before 10:05 are dropped. The
                 // block check runs before the mode checks.
-                if (DateTime.Now < this.lastEmailSent.AddMinutes((double)ini.BlockTime))
+                if (DateTime.Now < this.lastEmailSent.AddMinutes(ini.BlockTime))
                 {
                     LogManager.Instance.Info("[Plugin.SilenceDetector] time blocked!");
                     return;
@@ -82,7 +78,7 @@ namespace Plugin.SilenceDetector
             {
                 SilenceDetectorHelper.SendFile(null,
                     ini.Server, ini.Port,
-                    (ini.Security == 0) ? true : false,
+                    ini.Security == 0,
                     ini.ToAddress,
                     ini.FromAddress,
                     ini.BccAddress,

@@ -117,15 +117,15 @@ namespace Plugin.Smtp
 
             // The three radio buttons share groupBox4, so only one is checked and only one code is
             // assigned.
-            if (rbRetry.Checked == true)
+            if (rbRetry.Checked)
             {
                 settings.OnFailureEnum = 0;
             }
-            if (rbRemoveFromQueue.Checked == true)
+            if (rbRemoveFromQueue.Checked)
             {
                 settings.OnFailureEnum = 1;
             }
-            if (rbBackout.Checked == true)
+            if (rbBackout.Checked)
             {
                 settings.OnFailureEnum = 2;
             }
